@@ -16,7 +16,7 @@ using TechInspection.Domain.DataContracts;
 
 namespace WindowsInspection
 {
-    public partial class EditForm : Form
+    public partial class EditForm : System.Windows.Forms.Form
     {
         /// <summary>
         /// Контрол DateTimePicker умеет правильно устанавливать цвет фона 
@@ -3423,7 +3423,7 @@ namespace WindowsInspection
                 if (element != null)
                 {
                     element.SetAttribute("checked", bValue ? "checked" : null);
-                    var obj = System.Reflection.Missing.Value;
+                    object obj = System.Reflection.Missing.Value;
                     ((mshtml.HTMLInputElement)element.DomElement).FireEvent("ONCHANGE", ref obj);
                 }
             }
@@ -3459,7 +3459,7 @@ namespace WindowsInspection
 
 
                 HTMLSelectElement select_el = (HTMLSelectElement)workingDocument.GetElementById(Sel_Name).DomElement;
-                var obj = System.Reflection.Missing.Value;
+                object obj = System.Reflection.Missing.Value;
                 ((DispHTMLSelectElement)select_el).FireEvent("ONCHANGE", ref obj);
             }
             catch (Exception ex)
@@ -4495,6 +4495,18 @@ namespace WindowsInspection
         }
 
         private mshtml.HTMLDocumentEvents2_Event curr_html_Event = null;
+
+        /// <summary>
+        /// подключение обработчика нажатий к каждой загруженной странице
+        /// </summary>
+        private void webBrowser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
+            if (curr_html_Event != null)
+                curr_html_Event.onclick -= ClickEventHandler;
+            curr_html_Event = webBrowser.Document.DomDocument as mshtml.HTMLDocumentEvents2_Event;
+            if (curr_html_Event != null)
+                curr_html_Event.onclick += ClickEventHandler;
+        }
 
         /// <summary>
         /// обработка завершения загрузки страницы после заполнения третьей диагностической карты

@@ -146,9 +146,197 @@ namespace WindowsInspection.Arm_Expert {
             this.ListItem = ListItem;
         }
     }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="RegisterCard", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class RegisterCardRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public UserInfo user;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public WindowsInspection.Arm_Expert.Card card;
+        
+        public RegisterCardRequest() {
+        }
+        
+        public RegisterCardRequest(UserInfo user, WindowsInspection.Arm_Expert.Card card) {
+            this.user = user;
+            this.card = card;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="RegisterCardResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class RegisterCardResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public long RegisterCardResult;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string Nomer;
+        
+        public RegisterCardResponse() {
+        }
+        
+        public RegisterCardResponse(long RegisterCardResult, string Nomer) {
+            this.RegisterCardResult = RegisterCardResult;
+            this.Nomer = Nomer;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetCardByVin", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class GetCardByVinRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public UserInfo user;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public WindowsInspection.Arm_Expert.Purpose Purpose;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string vin;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string regNumber;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string BodyNumber;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=5)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string FrameNumber;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=6)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string formNumber;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=7)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string formSeries;
+        
+        public GetCardByVinRequest() {
+        }
+        
+        public GetCardByVinRequest(UserInfo user, WindowsInspection.Arm_Expert.Purpose Purpose, string vin, string regNumber, string BodyNumber, string FrameNumber, string formNumber, string formSeries) {
+            this.user = user;
+            this.Purpose = Purpose;
+            this.vin = vin;
+            this.regNumber = regNumber;
+            this.BodyNumber = BodyNumber;
+            this.FrameNumber = FrameNumber;
+            this.formNumber = formNumber;
+            this.formSeries = formSeries;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetCardByVinResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class GetCardByVinResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
+        public WindowsInspection.Arm_Expert.Card[] GetCardByVinResult;
+        
+        public GetCardByVinResponse() {
+        }
+        
+        public GetCardByVinResponse(WindowsInspection.Arm_Expert.Card[] GetCardByVinResult) {
+            this.GetCardByVinResult = GetCardByVinResult;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="ListTestResult", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class ListTestResultRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public UserInfo user;
+        
+        public ListTestResultRequest() {
+        }
+        
+        public ListTestResultRequest(UserInfo user) {
+            this.user = user;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="ListTestResultResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class ListTestResultResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ListItem", IsNullable=true)]
+        public WindowsInspection.Arm_Expert.ListItem[] ListItem;
+        
+        public ListTestResultResponse() {
+        }
+        
+        public ListTestResultResponse(WindowsInspection.Arm_Expert.ListItem[] ListItem) {
+            this.ListItem = ListItem;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="ListTestType", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class ListTestTypeRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public UserInfo user;
+        
+        public ListTestTypeRequest() {
+        }
+        
+        public ListTestTypeRequest(UserInfo user) {
+            this.user = user;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="ListTestTypeResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class ListTestTypeResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ListItem", IsNullable=true)]
+        public WindowsInspection.Arm_Expert.ListItem[] ListItem;
+        
+        public ListTestTypeResponse() {
+        }
+        
+        public ListTestTypeResponse(WindowsInspection.Arm_Expert.ListItem[] ListItem) {
+            this.ListItem = ListItem;
+        }
+    }
     #endregion
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="Arm_Expert.IInspection")]
     public interface IInspection {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IInspection/RegisterCard", ReplyAction="http://tempuri.org/IInspection/RegisterCardResponse")]

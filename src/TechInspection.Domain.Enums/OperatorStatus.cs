@@ -1,0 +1,25 @@
+namespace TechInspection.Domain.Enums
+{
+    using System.Runtime.Serialization;
+    
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="OperatorStatus", Namespace="http://schemas.datacontract.org/2004/07/TechInspection.Domain.Enums")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    public enum OperatorStatus : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        New = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Active = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Suspended = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Archived = 4,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Deleted = 5,
+    }
+}

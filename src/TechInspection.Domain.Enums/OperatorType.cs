@@ -1,0 +1,16 @@
+namespace TechInspection.Domain.Enums
+{
+    using System.Runtime.Serialization;
+    
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="OperatorType", Namespace="http://schemas.datacontract.org/2004/07/TechInspection.Domain.Enums")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    public enum OperatorType : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Juridical = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Individual = 1,
+    }
+}
