@@ -2730,7 +2730,7 @@ namespace WindowsInspection
             {
                 foreach (var dir in Directory.EnumerateDirectories(JournalFileName))
                 {
-                    cbExpertInfo.Items.Add(dir.Substring(dir.LastIndexOf('\\') + 1));
+                    cbExpertInfo.Items.Add(Path.GetFileName(dir));
                 }
             }
         }

@@ -182,9 +182,23 @@ namespace WinInspection.Tests
 
         public T F<T>(string name) => Get<T>(Form, name);
 
-        public void Click(string button)
+        public void Click(string button) => Click(Form, button);
+
+        /// <summary>
+        /// Открыть вкладку с кнопкой (в Mono заново, иначе она может остаться скрытой) и нажать её
+        /// </summary>
+        public static void Click(EditForm form, string name)
         {
-            F<Button>(button).PerformClick();
+            var button = Get<Button>(form, name);
+            Control page = button;
+            while (!(page is TabPage))
+                page = page.Parent;
+            var tabs = (TabControl)page.Parent;
+            if (tabs.SelectedTab == page)
+                tabs.SelectedIndex = (tabs.SelectedIndex + 1) % tabs.TabCount;
+            tabs.SelectedTab = (TabPage)page;
+            Application.DoEvents();
+            button.PerformClick();
             Application.DoEvents();
         }
 
