@@ -208,9 +208,6 @@ namespace WinInspection.Tests
         public static void Set(object form, string name, object value) =>
             typeof(EditForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
 
-        public object Call(string method, params object[] args) =>
-            typeof(EditForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, args);
-
         public void Dispose()
         {
             timer.Stop();
