@@ -8,6 +8,9 @@ using WindowsInspection.Arm_Expert;
 
 namespace EaistoService
 {
+    /// <summary>
+    /// Один экземпляр на все запросы, по одному запросу за раз
+    /// </summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
     public class InspectionService : IInspection
     {
@@ -18,15 +21,12 @@ namespace EaistoService
 
         public RegisterCardResponse RegisterCard(RegisterCardRequest request)
         {
-            lock (Cards)
-            {
-                var card = request.card;
-                if (card.CardSecondaryId.HasValue && !Cards.Any(c => c.Id == card.CardSecondaryId))
-                    throw new FaultException($"Не найдена карточка первичной проверки {card.CardSecondaryId}");
-                card.Id = Cards.Count + 1;
-                Cards.Add(card);
-                return new RegisterCardResponse(card.Id.Value, card.Id.Value.ToString("D21"));
-            }
+            var card = request.card;
+            if (card.CardSecondaryId.HasValue && !Cards.Any(c => c.Id == card.CardSecondaryId))
+                throw new FaultException($"Не найдена карточка первичной проверки {card.CardSecondaryId}");
+            card.Id = Cards.Count + 1;
+            Cards.Add(card);
+            return new RegisterCardResponse(card.Id.Value, card.Id.Value.ToString("D21"));
         }
 
         private static bool Match(string criterion, string value)
@@ -36,14 +36,11 @@ namespace EaistoService
 
         public GetCardByVinResponse GetCardByVin(GetCardByVinRequest request)
         {
-            lock (Cards)
-            {
-                return new GetCardByVinResponse(Cards.Where(c =>
-                    Match(request.vin, c.Vin) && Match(request.regNumber, c.RegistrationNumber) &&
-                    Match(request.BodyNumber, c.BodyNumber) && Match(request.FrameNumber, c.FrameNumber) &&
-                    Match(request.formNumber, c.Form?.Number) && Match(request.formSeries, c.Form?.Series) &&
-                    (request.Purpose == Purpose.ForSecondary ? c.TestResult == TestResult.NotPassed : c.Form != null)).ToArray());
-            }
+            return new GetCardByVinResponse(Cards.Where(c =>
+                Match(request.vin, c.Vin) && Match(request.regNumber, c.RegistrationNumber) &&
+                Match(request.BodyNumber, c.BodyNumber) && Match(request.FrameNumber, c.FrameNumber) &&
+                Match(request.formNumber, c.Form?.Number) && Match(request.formSeries, c.Form?.Series) &&
+                (request.Purpose == Purpose.ForSecondary ? c.TestResult == TestResult.NotPassed : c.Form != null)).ToArray());
         }
 
         private static ListItem[] List<T>()
