@@ -77,9 +77,9 @@ namespace WinInspection.Tests
         /// <summary>
         /// Записать строки "ключ=значение" в WinInspection.ini
         /// </summary>
-        public Dictionary<string, string> Ini(params string[] values)
+        public void Ini(params string[] values)
         {
-            return Write("WinInspection.ini", values);
+            Write("WinInspection.ini", values);
         }
 
         public static Dictionary<string, string> Read(string file)
@@ -88,7 +88,7 @@ namespace WinInspection.Tests
                 .ToDictionary(p => p[0], p => p[1]);
         }
 
-        private static Dictionary<string, string> Write(string file, IEnumerable<string> values)
+        private static void Write(string file, IEnumerable<string> values)
         {
             var data = File.Exists(file) ? Read(file) : new Dictionary<string, string>();
             foreach (var p in values.Select(v => v.Split(new[] { '=' }, 2)))
@@ -97,7 +97,6 @@ namespace WinInspection.Tests
                 else data[p[0]] = p[1];
             }
             File.WriteAllLines(file, data.Select(p => p.Key + "=" + p.Value), Win1251);
-            return data;
         }
 
         /// <summary>
@@ -143,15 +142,14 @@ namespace WinInspection.Tests
         /// <summary>
         /// Показать форму и дождаться обработки Shown
         /// </summary>
-        public EditForm Show()
+        public void Show()
         {
             Watch(new EditForm());
             Form.Show();
             Pump(() => shown);
-            return Form;
         }
 
-        public static void Pump(Func<bool> until)
+        private static void Pump(Func<bool> until)
         {
             var end = DateTime.Now.AddSeconds(20);
             while (!until() && DateTime.Now < end)
