@@ -11,6 +11,7 @@ namespace WindowsInspection
         [STAThread]
         static void Main(string[] args)
         {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             var form = new EditForm();

@@ -2932,8 +2932,8 @@ namespace WindowsInspection
                 cbBrakeSystem.SelectedIndex = i_SelectFuel;
 
                 sNew = get_list(dict, "Документ");
-                if (sNew.ToUpper().Contains("ПАСПОРТ")) rbPasport.Select();
-                else rbCertificate.Select();
+                if (sNew.ToUpper().Contains("ПАСПОРТ")) rbPasport.Checked = true;
+                else rbCertificate.Checked = true;
                 tbSeria.Text = get_list(dict, "Серия");
                 tbNumber.Text = get_list(dict, "Номер");
                 tbWhoDistributed.Text = get_list(dict, "Подразделение");
@@ -3007,7 +3007,7 @@ namespace WindowsInspection
                 if (!first_test)
                     dtDateRepeate.Text = get_list(dict, "ДатаСлед");
 
-                rbTalonTO.Select();
+                rbTalonTO.Checked = true;
                 tbSeriaTalon.Text = "";
                 tbNumberTalon.Text = "";
                 tbComment.Text = "";
@@ -3056,7 +3056,7 @@ namespace WindowsInspection
                     }
                     tbComment.Text = get_list(dict, "Отметки");
                     string tochange_type = get_list(dict, "Вид_Талона");
-                    if (tochange_type.Trim() == "1") rbCertTO.Select();
+                    if (tochange_type.Trim() == "1") rbCertTO.Checked = true;
                     string data_validate = get_list(dict, "ДатаСлед");
                     if (data_validate.Trim() == "")
                     {
@@ -3886,6 +3886,7 @@ namespace WindowsInspection
         {
             if (mode == 1)
             {
+                tabControl.SelectedTab = tabOperator;
                 tabControl.Controls.Remove(tabVehicle);
                 tabControl.Controls.Remove(tabSecond);
             }
@@ -4092,9 +4093,9 @@ namespace WindowsInspection
                         tbSeriaTalon.Text = card.Form.Series;
                         dtTalon.Value = card.Form.Validity;
                         if (card.Form.Type == WindowsInspection.Arm_Expert.FormType.Blank)
-                            rbTalonTO.Select();
+                            rbTalonTO.Checked = true;
                         else
-                            rbCertTO.Select();
+                            rbCertTO.Checked = true;
                         tbComment.Text = card.Form.Comment;
                     }
 
@@ -4160,7 +4161,7 @@ namespace WindowsInspection
                     if (isRegistationDocument)
                     {
                         if (card.RegistrationDocument.DocumentType == WindowsInspection.Arm_Expert.RegistrationDocumentType.PTS)
-                            rbPasport.Select(); else rbCertificate.Select();
+                            rbPasport.Checked = true; else rbCertificate.Checked = true;
                         tbNumber.Text = card.RegistrationDocument.Number;
                         tbSeria.Text = card.RegistrationDocument.Series;
                         tbWhoDistributed.Text = card.RegistrationDocument.Organization;

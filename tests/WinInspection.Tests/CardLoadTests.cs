@@ -112,8 +112,9 @@ namespace WinInspection.Tests
             using (var ui = new Ui("WebService=0"))
             {
                 ui.Result();
+                Ui.Licence(5, DateTime.Today.AddDays(30));
+                ui.KeyPassed = true;
                 ui.Show();
-                Ui.PassKeyCheck(ui.Form);
                 ui.Messages.Clear();
 
                 ui.Click("btSendToEaisto");

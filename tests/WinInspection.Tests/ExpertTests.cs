@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -25,8 +26,9 @@ namespace WinInspection.Tests
             using (var ui = new Ui())
             {
                 ui.Result();
+                Ui.Licence(5, DateTime.Today.AddDays(30));
+                ui.KeyPassed = true;
                 ui.Show();
-                Ui.PassKeyCheck(ui.Form);
 
                 SaveExpert(ui, "Смирнов", "smirnov", always);
 
@@ -50,8 +52,9 @@ namespace WinInspection.Tests
             using (var ui = new Ui())
             {
                 ui.Result();
+                Ui.Licence(5, DateTime.Today.AddDays(30));
+                ui.KeyPassed = true;
                 ui.Show();
-                Ui.PassKeyCheck(ui.Form);
                 Ui.Set(ui.Form, "bUseManyExpert", true);
                 SaveExpert(ui, "Смирнов", "smirnov", true);
                 SaveExpert(ui, "Кузнецов", "kuznecov", true);

@@ -12,14 +12,18 @@ namespace WinInspection.Tests
         [Fact]
         public void SettingModeSavesEncryptedLicenceThatTheNextStartShows()
         {
-            using (var ui = new Ui())
+            using (var ui = new Ui("WebService=1"))
             {
                 int tabs = 0;
+                bool operatorShown = false;
                 bool operatorEnabled = false;
+                ui.KeyPassed = true;
                 ui.WhenShown = form =>
                 {
-                    Ui.PassKeyCheck(form);
-                    tabs = Ui.Get<TabControl>(form, "tabControl").TabCount;
+                    var tabControl = Ui.Get<TabControl>(form, "tabControl");
+                    tabs = tabControl.TabCount;
+                    var page = Ui.Get<TabPage>(form, "tabOperator");
+                    operatorShown = tabControl.SelectedTab == page && page.Visible;
                     operatorEnabled = Ui.Get<Panel>(form, "pnOperator").Enabled;
                     Ui.Get<TextBox>(form, "tbOperatorNumber").Text = "77001";
                     Ui.Get<TextBox>(form, "tbFullName").Text = "ООО Диагностика";
@@ -37,7 +41,8 @@ namespace WinInspection.Tests
                 };
                 ui.Start("setting");
 
-                Assert.Equal(2, tabs);
+                Assert.Equal(1, tabs);
+                Assert.True(operatorShown);
                 Assert.True(operatorEnabled);
                 Assert.Contains("Не обнаружен файл с лицензией", ui.Messages);
                 var text = File.ReadAllText(LicenceExportCard.FileName, Encoding.UTF8);
@@ -85,8 +90,8 @@ namespace WinInspection.Tests
             {
                 ui.Result();
                 Ui.Licence(counter, DateTime.Today.AddDays(days));
+                ui.KeyPassed = true;
                 ui.Show();
-                Ui.PassKeyCheck(ui.Form);
 
                 ui.Click("btSendToEaisto");
 

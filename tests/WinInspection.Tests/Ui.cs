@@ -32,10 +32,16 @@ namespace WinInspection.Tests
         /// Действие над формой после её показа (для запуска через Program)
         /// </summary>
         public Action<EditForm> WhenShown;
+        /// <summary>
+        /// Проверка ключа пройдена: её состояние выставляется между Load и Shown, как в программе
+        /// </summary>
+        public bool KeyPassed;
         private readonly Timer timer = new Timer { Interval = 50 };
 
         public Ui(params string[] ini)
         {
+            // как Program.Main до создания формы
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Dir = Path.Combine(Path.GetTempPath(), "WinInspection_" + Guid.NewGuid().ToString("N"));
             Dk = Path.Combine(Dir, "Dk");
             Directory.CreateDirectory(Dk);
@@ -72,6 +78,10 @@ namespace WinInspection.Tests
             Form = form;
             shown = false;
             form.Shown += (s, e) => shown = true;
+            form.VisibleChanged += (s, e) =>
+            {
+                if (KeyPassed && form.Visible && !shown) PassKeyCheck(form);
+            };
         }
 
         /// <summary>
@@ -161,13 +171,17 @@ namespace WinInspection.Tests
         }
 
         /// <summary>
-        /// Состояние, которое оставляет пройденная проверка ключа в LoadFromTxt
+        /// Состояние, которое оставляет пройденная проверка ключа в LoadFromTxt, и то, что затем
+        /// делает EditForm_Load без кода поставщика: удаляет вкладку браузера
         /// </summary>
-        public static void PassKeyCheck(EditForm form)
+        private static void PassKeyCheck(EditForm form)
         {
-            Get<TabControl>(form, "tabControl").Enabled = true;
+            var tabs = Get<TabControl>(form, "tabControl");
+            tabs.Enabled = true;
             var ini = Read("WinInspection.ini");
             Set(form, "bSend_Automate", ini.ContainsKey("Send_Automate") && ini["Send_Automate"] == "1");
+            tabs.TabPages.Remove(tabs.TabPages[3]);
+            if (Get<ushort>(form, "mode") != 1) Get<TextBox>(form, "tbPassword").PasswordChar = '*';
         }
 
         /// <summary>

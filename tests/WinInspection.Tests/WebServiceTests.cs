@@ -10,13 +10,13 @@ namespace WinInspection.Tests
 {
     public class WebServiceTests
     {
-        private static Ui Open()
+        private static Ui Open(params string[] result)
         {
             var ui = new Ui("WebService=1");
-            ui.Result();
+            ui.Result(result);
             Ui.Licence(5, DateTime.Today.AddDays(30));
+            ui.KeyPassed = true;
             ui.Show();
-            Ui.PassKeyCheck(ui.Form);
             return ui;
         }
 
@@ -85,6 +85,23 @@ namespace WinInspection.Tests
         }
 
         [Fact]
+        public void LoadTakesDocumentAndTalonKindOfTheNewCard()
+        {
+            var server = Server.Empty();
+            using (var ui = Open("Документ=Свидетельство о регистрации ТС"))
+            {
+                Assert.True(ui.F<RadioButton>("rbCertificate").Checked);
+                ui.Result("Вид_Талона=1");
+                ui.Click("btLoad");
+
+                Assert.True(ui.F<RadioButton>("rbPasport").Checked);
+                Assert.True(ui.F<RadioButton>("rbCertTO").Checked);
+                ui.Click("btSendToEaisto");
+                Assert.Equal(RegistrationDocumentType.PTS, Assert.Single(server.Cards).RegistrationDocument.DocumentType);
+            }
+        }
+
+        [Fact]
         public void SearchFillsTheFormFromTheStoredCard()
         {
             Server.Empty();
@@ -101,6 +118,8 @@ namespace WinInspection.Tests
                 ui.F<DateTimePicker>("dtTalon").Value = DateTime.Today;
                 ui.F<CheckedListBox>("cbValues3").SetItemCheckState(0, CheckState.Unchecked);
                 ui.F<ComboBox>("cbFuel").SelectedIndex = 0;
+                ui.F<RadioButton>("rbCertificate").Checked = true;
+                ui.F<RadioButton>("rbCertTO").Checked = true;
                 ui.Click("btSearch");
 
                 Assert.Contains("Количество найденых записей 1", ui.Messages);
@@ -112,6 +131,8 @@ namespace WinInspection.Tests
                 Assert.Equal(DateTime.Today.AddYears(1), ui.F<DateTimePicker>("dtTalon").Value.Date);
                 Assert.Equal(CheckState.Checked, ui.F<CheckedListBox>("cbValues3").GetItemCheckState(0));
                 Assert.Equal("Дизельное топливо", ui.F<ComboBox>("cbFuel").Text);
+                Assert.True(ui.F<RadioButton>("rbPasport").Checked);
+                Assert.True(ui.F<RadioButton>("rbTalonTO").Checked);
             }
         }
 
@@ -124,8 +145,8 @@ namespace WinInspection.Tests
             using (var ui = new Ui("WebService=" + webService, "Send_Automate=" + automate))
             {
                 Ui.Licence(5, DateTime.Today.AddDays(30));
+                ui.KeyPassed = true;
                 ui.Show();
-                Ui.PassKeyCheck(ui.Form);
                 ui.Result();
 
                 var args = new object[] { Message.Create(ui.Form.Handle, 0x400 + 100, IntPtr.Zero, IntPtr.Zero) };
