@@ -197,7 +197,7 @@ namespace WinInspection.Tests
         public void Click(string button) => Click(Form, button);
 
         /// <summary>
-        /// Открыть вкладку с кнопкой (в Mono заново, иначе она может остаться скрытой) и нажать её
+        /// Открыть вкладку с кнопкой и нажать её
         /// </summary>
         public static void Click(EditForm form, string name)
         {
@@ -206,8 +206,6 @@ namespace WinInspection.Tests
             while (!(page is TabPage))
                 page = page.Parent;
             var tabs = (TabControl)page.Parent;
-            if (tabs.SelectedTab == page)
-                tabs.SelectedIndex = (tabs.SelectedIndex + 1) % tabs.TabCount;
             tabs.SelectedTab = (TabPage)page;
             Application.DoEvents();
             button.PerformClick();
