@@ -38,7 +38,8 @@ namespace WindowsInspection
                 if (m.Msg == (int)WM_ERASEBKGND)
                 {
                     Graphics g = Graphics.FromHdc(m.WParam);
-                    g.FillRectangle(new SolidBrush(this._BackColor), this.ClientRectangle);
+                    using (var brush = new SolidBrush(this._BackColor))
+                        g.FillRectangle(brush, this.ClientRectangle);
                     g.Dispose();
                 }
                 else
@@ -2566,7 +2567,7 @@ namespace WindowsInspection
 
             sTag = tags[2];
             if (iniFile.Data.ContainsKey(sTag))
-                isObtafen = true;
+                isObtafen = iniFile.Data[sTag].Trim() == "1";
 
             sTag = tags[3];
             if (iniFile.Data.ContainsKey(sTag))
@@ -2804,11 +2805,13 @@ namespace WindowsInspection
             }
             catch (System.IO.FileNotFoundException)
             {
+                CardTxt = null;
                 mess_load_error = "Не обнаружен файл " + FileName + "\n\r";
                 return false;
             }
             catch (Exception)
             {
+                CardTxt = null;
                 mess_load_error = "Неизвестная ошибка\n\r";
                 return false;
             }
@@ -3313,10 +3316,17 @@ namespace WindowsInspection
             card1.VehicleCategory = mark;
             card1.VehicleCategory2 = cbKategory.Text;
             card1.Vin = tbVIN.Text;
-            card1.YearRun = int.Parse(tbDataProduce.Text);
+            int YearRun, EmptyMassValue, MaxMassValue;
+            if (!int.TryParse(tbDataProduce.Text, out YearRun) || !int.TryParse(tbMass.Text, out EmptyMassValue) || !int.TryParse(tbMaxMass.Text, out MaxMassValue))
+            {
+                mess_load_error = "Год выпуска, масса и максимальная масса ТС должны быть числами";
+                if (!bSilence) MessageBox.Show(mess_load_error);
+                return;
+            }
+            card1.YearRun = YearRun;
             card1.FrameNumber = tbChassisNumber.Text;
-            card1.EmptyMassValue = int.Parse(tbMass.Text);
-            card1.MaxMassValue = int.Parse(tbMaxMass.Text);
+            card1.EmptyMassValue = EmptyMassValue;
+            card1.MaxMassValue = MaxMassValue;
             int iFuelType = cbFuel.SelectedIndex;
             if (iFuelType >= 0)
                 card1.FuelKind = (WindowsInspection.Arm_Expert.FuelType)iFuelType;
@@ -3374,6 +3384,8 @@ namespace WindowsInspection
                     GetPayForWork();
                     mess_load_error = "";
                 }
+                else
+                    throw new Exception(String.Format("Карточка не зарегистрирована, результат {0}", CardResult));
                 SaveToJournal(true);
 
                 if (!bSilence)
@@ -3404,6 +3416,7 @@ namespace WindowsInspection
         /// </summary>
         private void SaveResultCardTxt()
         {
+            if (CardTxt == null) return;
             CardTxt.Data.Remove("CardMessage");
             CardTxt.Data.Add("CardMessage", mess_load_error);
             CardTxt.Data.Remove("CardResult");
@@ -4021,7 +4034,7 @@ namespace WindowsInspection
 
         private void btMenu_Click(object sender, EventArgs e)
         {
-            cntMenuBrowser.Show(btMenu.Bottom, btMenu.Left);
+            cntMenuBrowser.Show(btMenu, 0, btMenu.Height);
         }
 
         private void mnNextStep_Click(object sender, EventArgs e)

@@ -59,6 +59,19 @@ namespace WinInspection.Tests
         }
 
         [Fact]
+        public void RegisterRefusesYearOrMassThatIsNotANumber()
+        {
+            var server = Server.Empty();
+            using (var ui = Open("Масса="))
+            {
+                ui.Click("btSendToEaisto");
+
+                Assert.Contains("Год выпуска, масса и максимальная масса ТС должны быть числами", ui.Messages);
+                Assert.Empty(server.Cards);
+            }
+        }
+
+        [Fact]
         public void RepeatInspectionNeedsThePrimaryCardOnTheServer()
         {
             var server = Server.Empty();
@@ -149,15 +162,38 @@ namespace WinInspection.Tests
                 ui.Show();
                 ui.Result();
 
-                var args = new object[] { Message.Create(ui.Form.Handle, 0x400 + 100, IntPtr.Zero, IntPtr.Zero) };
-                typeof(EditForm).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(ui.Form, args);
-
-                Assert.Equal(long.Parse(cardResult), (long)((Message)args[0]).Result);
+                Assert.Equal(long.Parse(cardResult), NewElement(ui));
                 var result = Ui.Read(Path.Combine(ui.Dk, "result_res.txt"));
                 Assert.Equal(cardResult, result["CardResult"]);
                 Assert.Equal(cardNomer, result["CardNomer"]);
                 Assert.Equal(cardMessage, result["CardMessage"]);
             }
+        }
+
+        [Fact]
+        public void NewElementMessageWithoutCardFileLeavesTheResultFileAlone()
+        {
+            Server.Empty();
+            using (var ui = new Ui("WebService=1", "Send_Automate=1"))
+            {
+                Ui.Licence(5, DateTime.Today.AddDays(30));
+                ui.KeyPassed = true;
+                ui.Show();
+                Assert.Equal(0, NewElement(ui));
+
+                ui.Result();
+                Assert.Equal(1, NewElement(ui));
+                File.Delete(Path.Combine(ui.Dk, "result.txt"));
+                Assert.Equal(0, NewElement(ui));
+                Assert.Equal("1", Ui.Read(Path.Combine(ui.Dk, "result_res.txt"))["CardResult"]);
+            }
+        }
+
+        private static long NewElement(Ui ui)
+        {
+            var args = new object[] { Message.Create(ui.Form.Handle, 0x400 + 100, IntPtr.Zero, IntPtr.Zero) };
+            typeof(EditForm).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(ui.Form, args);
+            return (long)((Message)args[0]).Result;
         }
 
         [Fact]
