@@ -2798,6 +2798,7 @@ namespace WindowsInspection
             tbCardNomer.Text = "";
             Dictionary<String, String> dict;
             string FileName = sPathToDk + "\\result.txt";
+            CardTxt = null;
             try
             {
                 CardTxt = new ReadResultTxt(FileName, bSilence);
@@ -2805,13 +2806,11 @@ namespace WindowsInspection
             }
             catch (System.IO.FileNotFoundException)
             {
-                CardTxt = null;
                 mess_load_error = "Не обнаружен файл " + FileName + "\n\r";
                 return false;
             }
             catch (Exception)
             {
-                CardTxt = null;
                 mess_load_error = "Неизвестная ошибка\n\r";
                 return false;
             }
