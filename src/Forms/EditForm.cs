@@ -35,7 +35,7 @@ namespace WindowsInspection
             private const int WM_ERASEBKGND = 0x14;
             protected override void WndProc(ref Message m)
             {
-                if (m.Msg == (int)WM_ERASEBKGND)
+                if (m.Msg == WM_ERASEBKGND)
                 {
                     Graphics g = Graphics.FromHdc(m.WParam);
                     using (var brush = new SolidBrush(this._BackColor))
@@ -133,7 +133,7 @@ namespace WindowsInspection
                 case WM_NEW_ELEMENT:
 
                     hWnd_After_Save_Data = message.WParam;
-                    bSilence = ((IntPtr)hWnd_After_Save_Data != IntPtr.Zero) && bSend_Automate;
+                    bSilence = (hWnd_After_Save_Data != IntPtr.Zero) && bSend_Automate;
 
                     bool isLoadOk = LoadCardElement();
                     if (btLoad.Enabled)
@@ -188,7 +188,7 @@ namespace WindowsInspection
                         SaveResultCardTxt();
 
                     if (bSilence)
-                        PostMessage((IntPtr)hWnd_After_Save_Data, WM_DLL_SAVE_DATA, (IntPtr)CardResult, (IntPtr)0);
+                        PostMessage(hWnd_After_Save_Data, WM_DLL_SAVE_DATA, (IntPtr)CardResult, (IntPtr)0);
 
                     message.Result = (IntPtr)CardResult;
                      return;
