@@ -2511,13 +2511,13 @@ namespace WindowsInspection
                     return false;
                 }
             }
-            string[] tookKeyNames = new[] { "FamExpert", "NameExpert", "SecondNameExpert", "LoginExpert", "PasswordExpert" };
-            var tookTextBoxes = new[] { tbFamExpert, tbNameExpert, tbSecondNameExpert, tbLoginExpert, tbPasswordExpert };
-            for (int i = 0; i < tookTextBoxes.Length; i++)
+            string[] tagNames = new[] { "FamExpert", "NameExpert", "SecondNameExpert", "LoginExpert", "PasswordExpert" };
+            var textBoxes = new[] { tbFamExpert, tbNameExpert, tbSecondNameExpert, tbLoginExpert, tbPasswordExpert };
+            for (int i = 0; i < textBoxes.Length; i++)
             {
-                var tagName = tookKeyNames[i];
+                var tagName = tagNames[i];
                 if (iniFile.Data.ContainsKey(tagName))
-                    tookTextBoxes[i].Text = iniFile.Data[tagName].Trim();
+                    textBoxes[i].Text = iniFile.Data[tagName].Trim();
             }
             if (bUseManyExpert && cbExpertInfo.Text.Trim() == "")
             {
@@ -2979,12 +2979,12 @@ namespace WindowsInspection
                         tbFamExpert.Text = Expert.Substring(0, k1).Trim();
                         Expert = Expert.Substring(k1 + 1, Expert.Length - k1 - 1);
                         k1 = Expert.IndexOf(" ");
-                        var keySymbols = new[] { " ", "." };
-                        int keyEndPos = Expert.Length;
-                        for (int i = 0; i < keySymbols.Length; i++)
+                        var symbols = new[] { " ", "." };
+                        int i_endName = Expert.Length;
+                        for (int i = 0; i < symbols.Length; i++)
                         {
-                            k1 = Expert.IndexOf(keySymbols[i]);
-                            if (k1 > 0 && k1 < keyEndPos)
+                            k1 = Expert.IndexOf(symbols[i]);
+                            if (k1 > 0 && k1 < i_endName)
                             {
                                 break;
                             }
@@ -3057,8 +3057,8 @@ namespace WindowsInspection
                         }
                     }
                     tbComment.Text = get_list(dict, "Отметки");
-                    string tochange_type = get_list(dict, "Вид_Талона");
-                    if (tochange_type.Trim() == "1") rbCertTO.Checked = true;
+                    string talon_type = get_list(dict, "Вид_Талона");
+                    if (talon_type.Trim() == "1") rbCertTO.Checked = true;
                     string data_validate = get_list(dict, "ДатаСлед");
                     if (data_validate.Trim() == "")
                     {
@@ -3173,11 +3173,11 @@ namespace WindowsInspection
 
         private void SaveToJournal(bool isSuccess)
         {
-            DateTime dtdateOfDiagnostic = DateTime.Today;
+            DateTime today = DateTime.Today;
             string full_dir_name = GetExpertDirName() +"\\" + 
-                dtdateOfDiagnostic.Year.ToString() + "\\" +
-                $"{dtdateOfDiagnostic.Month:00}\\" +
-                $"{dtdateOfDiagnostic.Day:00}" +
+                today.Year.ToString() + "\\" +
+                $"{today.Month:00}\\" +
+                $"{today.Day:00}" +
                 (!isSuccess ? "\\Error" : "");
             var file_names = new string[] { "send.xml", "receive.xml" };
             if (!Directory.Exists(full_dir_name))
@@ -3853,8 +3853,8 @@ namespace WindowsInspection
                 if (element != null) element.InnerText = tbNumberTalon.Text;
                 document.GetElementById("OSOB_OTMETKI").InnerText = tbComment.Text;
                 var dict = CardTxt.Data;
-                var adrKey = "ДатаСлед";
-                if (dict.ContainsKey(adrKey))
+                var dateKey = "ДатаСлед";
+                if (dict.ContainsKey(dateKey))
                 {
                     string DateFollow = $"{dtTalon.Value:dd.MM.yyyy}";
                     document.GetElementById("SROK_DEISTV").InnerText = DateFollow;
@@ -3960,11 +3960,11 @@ namespace WindowsInspection
 
         private void InitWebBrowser()
         {
-            string edge = "ISO-8859-1";
+            string encoding = "ISO-8859-1";
 
             webBrowser.ScriptErrorsSuppressed = true;
             webBrowser.DocumentText = "";
-            webBrowser.Document.Encoding = edge;
+            webBrowser.Document.Encoding = encoding;
             HtmlDocument document = this.webBrowser.Document;
             mshtml.IHTMLDocument2 doc = document.DomDocument as mshtml.IHTMLDocument2;
 
