@@ -3726,7 +3726,7 @@ namespace WindowsInspection
                                 System.Windows.Forms.MessageBox.Show(sError);
                             }
                         }
-                        string sExec = $"diagnostika_counter={0};";
+                        string sExec = "diagnostika_counter=0;";
                         webBrowser.Document.InvokeScript("eval", new object[] { sExec });
 
                         var dict = CardTxt.Data;
@@ -3790,7 +3790,7 @@ namespace WindowsInspection
                                 System.Windows.Forms.MessageBox.Show(sError);
                             }
                         }
-                        sExec = $"nevypoln_counter={0};";
+                        sExec = "nevypoln_counter=0;";
                         webBrowser.Document.InvokeScript("eval", new object[] { sExec });
                         for (int i = 0; i < 20; i++)
                         {
@@ -3841,7 +3841,7 @@ namespace WindowsInspection
             var prevCursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
             var value = document.GetElementById("ZAKLUCHENIE").GetAttribute("value").ToLower();
-            if (value != string.Format("1").ToLower())
+            if (value != "1")
             {
                 bResult = true;
             }
@@ -3868,7 +3868,6 @@ namespace WindowsInspection
 
         private bool checkFourthPage()
         {
-            HtmlDocument document = this.webBrowser.Document;
             bool bResult = false;
             string srch_str = "Номер сохраненной диагностической карточки: ";
             string s2 = this.webBrowser.Document.Body.InnerText;
@@ -3965,8 +3964,6 @@ namespace WindowsInspection
             webBrowser.ScriptErrorsSuppressed = true;
             webBrowser.DocumentText = "";
             webBrowser.Document.Encoding = encoding;
-            HtmlDocument document = this.webBrowser.Document;
-            mshtml.IHTMLDocument2 doc = document.DomDocument as mshtml.IHTMLDocument2;
 
 
             webBrowser.Navigate(sUrlSite);
@@ -4468,8 +4465,7 @@ namespace WindowsInspection
 
         private void cbUseExpert_CheckStateChanged(object sender, EventArgs e)
         {
-            var a = cbUseExpert.CheckState == CheckState.Checked;
-            bUseExpert = a;
+            bUseExpert = cbUseExpert.CheckState == CheckState.Checked;
         }
 
         private void cbExpertInfo_SelectedIndexChanged(object sender, EventArgs e)

@@ -22,10 +22,6 @@ namespace mshtml
         event HTMLDocumentEvents2_onclickEventHandler onclick;
     }
 
-    public interface IHTMLDocument2
-    {
-    }
-
     public interface HTMLInputElement
     {
         bool FireEvent(string bstrEventName, ref object pvarEventObject);
